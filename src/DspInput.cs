@@ -18,7 +18,7 @@ namespace Agilent.TMFramework.DataAnalysis
             m_dspInput->alloc = 0;
             m_dspInput->frq_delta = 0;
             m_dspInput->points = 0;         // no data yet
-            m_dspInput->reserved_a3 = 0;
+            m_dspInput->complex = 0;
 
         }
         private unsafe void FreeDspStruct()
@@ -50,9 +50,9 @@ namespace Agilent.TMFramework.DataAnalysis
         }
         public unsafe int Complex    //indicates complex or real data
         {                           
-            // Complex is stored in the reserved_a3 field, which the constructor sets to 0.
-            set { m_dspInput->reserved_a3 = value; }
-            get { return m_dspInput->reserved_a3; }
+            // Complex is stored in the complex field, which the constructor sets to 0.
+            set { m_dspInput->complex = value; }
+            get { return m_dspInput->complex; }
         }
         public unsafe void* Extra   //this is 'extra' in the unmanaged DspInput struct
         {

@@ -12,7 +12,7 @@ namespace Agilent.TMFramework.DataAnalysis
 		public double* data;
 		public int alloc;
 		public int points;
-		public int reserved_a3;
+		public int complex;
 		public void* extra;
 	}
 }

@@ -22,7 +22,7 @@ namespace Agilent.TMFramework.DataAnalysis.Tests
 			Assert.True(input.Data == buffer && input.Extra == &extra);
 
 			dsp_struct* block = input.GetDspPtr();
-			Assert.Equal((0.5, 4, 2, 1), (block->frq_delta, block->alloc, block->points, block->reserved_a3));
+			Assert.Equal((0.5, 4, 2, 1), (block->frq_delta, block->alloc, block->points, block->complex));
 			Assert.True(block->data == buffer && block->extra == &extra);
 		}
 
