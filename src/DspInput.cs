@@ -68,9 +68,9 @@ namespace Agilent.TMFramework.DataAnalysis
             return m_dspInput;
         }
         //IDisposable code
-        protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool t)
+        protected virtual unsafe void Dispose(bool disposing)
         {
-			if(t)
+			if(disposing)
 			{
                 Marshal.FreeHGlobal((IntPtr)m_dspInput);
                 // After Dispose, GetDspPtr returns null instead of a freed address.
